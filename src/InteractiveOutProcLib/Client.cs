@@ -25,7 +25,7 @@ namespace CSClient {
       // server registered on this machine; an unregistered CLSID makes the Type lookup or
       // activation throw.
       InteractiveOutProcLib.IOutProcDemo outProcDemo = 
-        (InteractiveOutProcLib.OutProcDemo)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("21D933EB-15B8-4B5C-8AFA-6F6822B19D42")));
+        (InteractiveOutProcLib.OutProcDemo)Activator.CreateInstance(ComRegistry.GetTypeFromCLSID(new Guid("21D933EB-15B8-4B5C-8AFA-6F6822B19D42")));
       // The string crosses the process boundary as a BSTR.
       outProcDemo.putString("Harpo, Zeppo, Chico");
       string names = outProcDemo.getString();

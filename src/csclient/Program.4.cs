@@ -8,7 +8,7 @@ namespace CSclient
     static void Main(string[] args)
     {
       // Throws if the class isn't registered or doesn't implement IFileHdlr.
-      var fileHdlr = (IFileHdlr)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("8F694C28-0AF2-4F0A-851D-BF6C55A91783")));
+      var fileHdlr = (IFileHdlr)Activator.CreateInstance(ComRegistry.GetTypeFromCLSID(new Guid("8F694C28-0AF2-4F0A-851D-BF6C55A91783")));
       fileHdlr.SetReadPath("../..");
       Array files;
       fileHdlr.GetFiles(out files);

@@ -10,7 +10,7 @@ namespace CsClient
         {
             // GetTypeFromCLSID returns a Type even for an unregistered CLSID; the failure only
             // surfaces at CreateInstance below.
-            Type type = Marshal.GetTypeFromCLSID(new Guid("4096FD58-3944-43EB-ACB1-28A19B8C65B8"));
+            Type type = ComRegistry.GetTypeFromCLSID(new Guid("4096FD58-3944-43EB-ACB1-28A19B8C65B8"));
             // The cast fails with InvalidCastException unless the created object exposes
             // IBuildDemo.
             IBuildDemo bd = (IBuildDemo)Activator.CreateInstance(type);

@@ -17,7 +17,7 @@ namespace csclient
 
             // The component is created by CLSID at runtime, so it must be registered on this
             // machine or creation fails.
-            Type SrcType = Marshal.GetTypeFromCLSID(new Guid("6A77622C-CD91-47B2-A370-836C7E494BDE"));
+            Type SrcType = ComRegistry.GetTypeFromCLSID(new Guid("6A77622C-CD91-47B2-A370-836C7E494BDE"));
             SrchStrATLLib.ISrchStr srchstr = (SrchStrATLLib.SrchStr)Activator.CreateInstance(SrcType);
 
 
