@@ -15,19 +15,19 @@ namespace CSClient
          stopWatch.Start();
          Array retVals = com.SearchComFunc(args);
          stopWatch.Stop();
-         string concatenator666 = "Search Result:";
+         string heading = "Search Result:";
          Console.Write("*==================");
-         Console.Write("\n*   " + concatenator666 + "\n");
+         Console.Write("\n*   " + heading + "\n");
          Console.Write("*==================\n");
          // Each element is cast to string, so a non-string element throws InvalidCastException.
-         foreach (string result666 in retVals)
+         foreach (string result in retVals)
          {
-            Console.WriteLine(result666);
+            Console.WriteLine(result);
          }
 
-         concatenator666 = "measured time in nanoseconds";
+         heading = "measured time in nanoseconds";
          Console.Write("*================================");
-         Console.Write("\n*   " + concatenator666 + "\n");
+         Console.Write("\n*   " + heading + "\n");
          Console.Write("*================================\n");
          // Converts milliseconds to nanoseconds, e.g. 2.5 ms × 1,000,000 = 2,500,000 ns.
          Console.WriteLine("   " + (stopWatch.Elapsed.TotalMilliseconds * 1000000));
