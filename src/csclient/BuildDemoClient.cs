@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using ATLProject3Lib;  // typelib interop
 
 namespace CsClient
